@@ -2,6 +2,7 @@ namespace SecondLife
 {
     public partial class XEngineScript : OpenSim.Region.ScriptEngine.XEngine.ScriptBase.XEngineScriptBase
     {
+        public OpenSim.Region.ScriptEngine.Shared.LSL_Types.LSLString ANIM;
         public XEngineScript(
             System.Threading.WaitHandle coopSleepHandle)
             : base(coopSleepHandle)
